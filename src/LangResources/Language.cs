@@ -1,0 +1,8 @@
+namespace LangResources
+{
+    public enum Language
+    {
+        English,
+        German
+    }
+}
