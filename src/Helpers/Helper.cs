@@ -39,7 +39,7 @@ namespace CommonResources.Helpers
         {
             if (!File.Exists(path)) return false;
 
-            Process helpProcess = new();
+            using Process helpProcess = new();
             helpProcess.StartInfo.FileName = path;
             // On .NET Framework, UseShellExecute defaults to true, so the file opens in its
             // associated application.

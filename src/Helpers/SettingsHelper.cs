@@ -97,17 +97,19 @@ namespace CommonResources.Helpers
                 {
                     int duration = (int)settings["SplashScreenTime"];
                     // The splash stays up at least the configured seconds, and longer if the
-                    // window's constructor is slower.
-                    await Task.WhenAll(actionTask, Task.Delay(duration * 1000));
+                    // window's constructor is slower; a constructor that throws still ends the wait.
+                    await Task.WhenAll(actionTask.ContinueWith(_ => { }), Task.Delay(duration * 1000));
 
-                    // Close the splash screen and show the window on the UI thread
-                    Application.Current.Dispatcher.Invoke(() =>
+                    // Close the splash screen and show the window on the UI thread, or rethrow the
+                    // constructor's exception there, where the application's handler sees it.
+                    _ = Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                     {
                         splashScreen.Close(TimeSpan.Zero);
+                        actionTask.GetAwaiter().GetResult();
                         // This method returns before the window exists, so callers get no
                         // reference to it.
                         window.Show();
-                    });
+                    }));
                 });
 
             }
