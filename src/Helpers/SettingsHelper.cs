@@ -15,7 +15,7 @@ namespace CommonResources.Helpers
     /// </summary>
     public static class SettingsHelper
     {
-        // Feature 1: Set the default file name in settings if it is empty.
+        // Set the default file name in settings if it is empty.
         public static void SetPathToDefaultFileIfEmpty(ApplicationSettingsBase settings, string defaulFileName)
         {
             // A null or non-string value is treated like an empty one and gets overwritten.
@@ -29,7 +29,7 @@ namespace CommonResources.Helpers
             }
         }
 
-        // Feature 2: Displays the splash screen and closes it after a set time.
+        // Displays the splash screen and closes it after a set time.
         public static void ShowSplashScreen(ApplicationSettingsBase settings)
         {
             var defaultSplashScreen = Helper.GetStandardSplashScreen();
@@ -75,10 +75,10 @@ namespace CommonResources.Helpers
 
             if (showSplash)
             {
-                // Step 1: Show the splash screen immediately
+                // Show the splash screen immediately
                 splashScreen.Show(autoClose: false, topMost: true);
 
-                // Step 2: Run initialization in a background thread
+                // Run initialization in a background thread
                 Window window = null;
                 // WPF windows must be created on the UI thread, so this worker only hands the
                 // construction to the dispatcher.
@@ -92,7 +92,7 @@ namespace CommonResources.Helpers
                     });
                 });
 
-                // Step 3: Wait for both the action and the splash duration
+                // Wait for both the action and the splash duration
                 _ = Task.Run(async () =>
                 {
                     int duration = (int)settings["SplashScreenTime"];
