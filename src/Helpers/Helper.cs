@@ -1,4 +1,3 @@
-using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -29,10 +28,7 @@ namespace CommonResources.Helpers
         public static string GetExecutionPath()
         {
             // This is the location of this library's DLL, not of the entry executable.
-            string assemblyLocation = Assembly.GetExecutingAssembly().Location;
-            string executionPath = Path.GetDirectoryName(assemblyLocation);
-
-            return executionPath;
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         }
 
         public static bool ShowHelpDialog(string path)
@@ -52,10 +48,9 @@ namespace CommonResources.Helpers
         {
             if (SystemParameters.MenuDropAlignment)
             {
-                Type t = typeof(SystemParameters);
                 // This relies on a private WPF field. If that name is absent, GetField returns
                 // null and SetValue throws.
-                FieldInfo field = t.GetField("_menuDropAlignment", BindingFlags.NonPublic | BindingFlags.Static);
+                FieldInfo field = typeof(SystemParameters).GetField("_menuDropAlignment", BindingFlags.NonPublic | BindingFlags.Static);
                 field.SetValue(null, false);
             }
         }

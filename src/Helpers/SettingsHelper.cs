@@ -42,9 +42,8 @@ namespace CommonResources.Helpers
             bool showSplash = (bool)settings["ShowSplashScreen"];
             if (showSplash)
             {
-                var ssToClose = splashScreen;
                 // With autoClose off, the splash stays up until Close is called below.
-                ssToClose.Show(autoClose: false, topMost: true);
+                splashScreen.Show(autoClose: false, topMost: true);
 
                 int splashDuration = (int)settings["SplashScreenTime"];
                 // This blocks the calling thread for the whole duration; 3 in settings means 3000
@@ -52,7 +51,7 @@ namespace CommonResources.Helpers
                 Thread.Sleep(splashDuration * 1000);
 
                 // TimeSpan.Zero closes the splash at once, with no fade.
-                ssToClose.Close(TimeSpan.Zero);
+                splashScreen.Close(TimeSpan.Zero);
             }
         }
 

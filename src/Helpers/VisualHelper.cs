@@ -13,17 +13,16 @@ namespace CommonResources.Helpers
         {
             if (parent == null) return null;
 
-            T result;
             int count = VisualTreeHelper.GetChildrenCount(parent);
             for (int i = 0; i < count; i++)
             {
                 DependencyObject child = VisualTreeHelper.GetChild(parent, i);
-                if (child is T)
+                if (child is T match)
                 {
-                    return (T)child;
+                    return match;
                 }
 
-                result = GetVisualChild<T>(child);
+                T result = GetVisualChild<T>(child);
                 if (result != null)
                 {
                     return result;
