@@ -16,14 +16,14 @@ namespace CommonResources.Helpers
     public static class SettingsHelper
     {
         // Set the default file name in settings if it is empty.
-        public static void SetPathToDefaultFileIfEmpty(ApplicationSettingsBase settings, string defaulFileName)
+        public static void SetPathToDefaultFileIfEmpty(ApplicationSettingsBase settings, string defaultFileName)
         {
             // A null or non-string value is treated like an empty one and gets overwritten.
             if (settings["DefaultFileName"] is not string defaultPath || string.IsNullOrEmpty(defaultPath))
             {
                 // The path is resolved against the current working directory, so "Default.txt" run
                 // from C:\Work becomes C:\Work\Default.txt.
-                settings["DefaultFileName"] = Path.GetFullPath(defaulFileName);
+                settings["DefaultFileName"] = Path.GetFullPath(defaultFileName);
                 // Settings are saved only when the value actually changed.
                 settings.Save(); // Persist the changes
             }

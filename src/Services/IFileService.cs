@@ -9,7 +9,7 @@ namespace CommonResources.Services
         string CurrentPath { get; }
 
         // Open a file and guess the path
-        T Open<T>(string filepPath) where T : class;
+        T Open<T>(string filePath) where T : class;
 
         // Open a file and let user choose path
         T Open<T>() where T : class;
